@@ -19,7 +19,7 @@ public class Admin_InnerAdminMaster : System.Web.UI.MasterPage,IAdminMaster, Bas
     protected ContentPlaceHolder head;
     protected HtmlHead Head1;
     protected ScriptManager ScriptManager1;
-    protected ASP.admin_wuc_menumaster_ascx wuc_MenuMaster1;
+    protected UserControl wuc_MenuMaster1;
     protected LinkButton lnkLoginLogOut;
     protected HtmlTableRow trMenu;
     protected Label lblPageHEading;

@@ -1,0 +1,2 @@
+<%@ Control Language="C#" %>
+<a href="Default.aspx">Home</a>

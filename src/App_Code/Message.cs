@@ -1,0 +1,6 @@
+namespace AlravanMVP.General
+{
+    public class Message
+    {
+    }
+}
