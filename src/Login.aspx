@@ -3,7 +3,7 @@
 <script runat="server">
 protected void Page_Load(object sender, EventArgs e)
 {
-    ((IAdminMaster)Master).MakeToolbarisible(false);
+    ((IAdminMaster)Master).MakeToolbarVisible(false);
     ((IAdminMaster)Master).SetMenuVisible(false);
 }
 protected void btnLogin_Click(object sender, EventArgs e)

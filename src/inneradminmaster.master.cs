@@ -73,7 +73,7 @@ public class Admin_InnerAdminMaster : System.Web.UI.MasterPage,IAdminMaster, Bas
     /// <summary>
     /// Shows or hides all five toolbar buttons together; there is no per-button setting.
     /// </summary>
-    public void MakeToolbarisible(bool BolIsVisible)
+    public void MakeToolbarVisible(bool BolIsVisible)
     {
         btnAdd.Visible = BolIsVisible;
         btnEdit.Visible = BolIsVisible;

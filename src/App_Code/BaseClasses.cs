@@ -3,7 +3,7 @@ namespace AlravanMVP.BaseClasses
 {
     public interface IAdminMaster
     {
-        void MakeToolbarisible(bool BolIsVisible);
+        void MakeToolbarVisible(bool BolIsVisible);
         void SetButtonOnClientClick(string strButtonName, string strJavascriptFunctionName);
         void SetMenuVisible(bool bolIsVisible);
         void SetSearchVisible(bool bolIsVisible);
