@@ -8,7 +8,6 @@ using System.Web.UI.WebControls.WebParts;
 using MVPClassLib.General;
 using AlravanMVP.DataAccessLayer;
 using AlravanMVP.BaseClasses;
-using AlravanMVP.General;
 using MVPClassLib.DataAccess;
 /// <summary>
 /// Master page for back-office pages: toggles the login link and forwards toolbar clicks to the
@@ -56,8 +55,6 @@ public class Admin_InnerAdminMaster : System.Web.UI.MasterPage,IAdminMaster, Bas
         }
         else
         {
-            DataAccess dataAccess =new DataAccess("DBServer","DBCredential");
-            Message _objMsg = new Message(); 
             // The logout is recorded before Session.Abandon so the session still holds the current
             // user when the details are saved.
             objComm.SaveLoginDetails();

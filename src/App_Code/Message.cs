@@ -1,6 +1,0 @@
-namespace AlravanMVP.General
-{
-    public class Message
-    {
-    }
-}
