@@ -107,10 +107,6 @@ public class Admin_InnerAdminMaster : System.Web.UI.MasterPage,IAdminMaster, Bas
     }
     protected void btnSearch_Click(object sender, EventArgs e)
     {
-        if (Page is BasePage)
-        {
-            BasePage bp = (BasePage)Page;
-        }
     }
     public void SetButtonOnClientClick(string strButtonName, string strJavascriptFunctionName)
     {
